@@ -30,10 +30,10 @@ namespace FeatherCapeReBuff
             if (loxcape.Count() == 0 || loxcape == null)
                 return;
 
-            // First throws if no cape name contains "lox" (or "feather" on the next line); the
-            // empty check above does not cover that case.
-            var cape = loxcape.First(itm => itm.name.ToLower().Contains("lox"));
-            var featherCape = loxcape.First(itm => itm.name.ToLower().Contains("feather"));
+            var cape = loxcape.FirstOrDefault(itm => itm.name.ToLower().Contains("lox"));
+            var featherCape = loxcape.FirstOrDefault(itm => itm.name.ToLower().Contains("feather"));
+            if (cape == null || featherCape == null)
+                return;
 
             // Clearing first leaves the feather cape with exactly the lox cape's modifiers rather
             // than both lists merged.
