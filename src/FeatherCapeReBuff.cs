@@ -24,22 +24,22 @@ namespace FeatherCapeReBuff
         [HarmonyPatch(typeof(ObjectDB), "Awake"), HarmonyPostfix]
         static void Patch(ObjectDB __instance)
         {
-            var loxcape = __instance.GetAllItems(ItemDrop.ItemData.ItemType.Shoulder, "")
+            var capes = __instance.GetAllItems(ItemDrop.ItemData.ItemType.Shoulder, "")
                 .Where(itm => itm.name.ToLower().Contains("cape"));
 
-            if (loxcape.Count() == 0 || loxcape == null)
+            if (capes.Count() == 0 || capes == null)
                 return;
 
-            var cape = loxcape.FirstOrDefault(itm => itm.name.ToLower().Contains("lox"));
-            var featherCape = loxcape.FirstOrDefault(itm => itm.name.ToLower().Contains("feather"));
-            if (cape == null || featherCape == null)
+            var loxCape = capes.FirstOrDefault(itm => itm.name.ToLower().Contains("lox"));
+            var featherCape = capes.FirstOrDefault(itm => itm.name.ToLower().Contains("feather"));
+            if (loxCape == null || featherCape == null)
                 return;
 
             // Clearing first leaves the feather cape with exactly the lox cape's modifiers rather
             // than both lists merged.
             featherCape.m_itemData.m_shared.m_damageModifiers.Clear();
 
-            foreach(var damageMod in cape.m_itemData.m_shared.m_damageModifiers)
+            foreach(var damageMod in loxCape.m_itemData.m_shared.m_damageModifiers)
                 featherCape.m_itemData.m_shared.m_damageModifiers.Add(damageMod);
         }
     }
